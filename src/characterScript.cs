@@ -113,6 +113,7 @@ public class characterScript : MonoBehaviour {
 	public void KickAttack()
 	{
 		anim.Play ("kick");
+		currentState = Megatron2AnimationStates.kick;
 		
 		
 	}
@@ -120,6 +121,7 @@ public class characterScript : MonoBehaviour {
 	public void PunchAttack()
 	{
 		anim.Play ("punch");
+		currentState = Megatron2AnimationStates.punch;
 		col.enabled = true;
 		
 		// colOn switches the punch collider off again one second later.

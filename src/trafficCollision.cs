@@ -21,8 +21,7 @@ public class trafficCollision : MonoBehaviour {
 
 	private void OnTriggerEnter(Collider col)
 	{
-		// Tag must match exactly, including the doubled r.
-		if (col.gameObject.tag == "TrafficCarr") {
+		if (col.gameObject.tag == "TrafficCar") {
 			anim.Play("death");
 			deathCam.SetActive (true);
 			// Input is hidden so the player cannot steer during the death animation.

@@ -16,7 +16,7 @@ public class Roaming : MonoBehaviour {
 	}
 
 	void Update () {
-		if (agent.enabled && agent.remainingDistance < 0.5f) {
+		if (agent.remainingDistance < 0.5f) {
 			agent.destination = home + new Vector3(Random.Range(-radius, radius), 0, Random.Range(-radius, radius));
 		}
 	}

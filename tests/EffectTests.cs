@@ -81,7 +81,7 @@ public class EffectTests : Scene
 		rect.sizeDelta = new Vector2(40, 60);
 		rect.localPosition = new Vector3(1, 2, 3);
 		canvas.AddComponent<bl_WorldSpace>().SendMessage("OnDrawGizmosSelected");
-		Assert.Equal("(1.0, 2.0, 3.0) (40.0, 2.0, 60.0)", $"{Gizmos.cube.center} {Gizmos.cube.size}");
+		Assert.Equal((new Vector3(1, 2, 3), new Vector3(40, 2, 60)), Gizmos.cube);
 		Assert.Equal(Gizmos.cube, Gizmos.wireCube);
 		Assert.Equal(0.75f, Gizmos.color.a);
 	}

@@ -7,8 +7,7 @@ namespace DigitalRuby.PyroParticles
     /// </summary>
     public class LoopingAudioSource
     {
-        public AudioSource AudioSource { get; private set; }
-
+        private readonly AudioSource audioSource;
         private readonly float startTime;
         private readonly float stopTime;
         private readonly float targetVolume;
@@ -16,7 +15,7 @@ namespace DigitalRuby.PyroParticles
 
         public LoopingAudioSource(MonoBehaviour script, AudioSource audioSource, float startTime, float stopTime)
         {
-            AudioSource = audioSource;
+            this.audioSource = audioSource;
             this.startTime = startTime;
             this.stopTime = stopTime;
             targetVolume = audioSource.volume;
@@ -26,8 +25,8 @@ namespace DigitalRuby.PyroParticles
         public void Play()
         {
             stopping = false;
-            AudioSource.loop = true;
-            AudioSource.Play();
+            audioSource.loop = true;
+            audioSource.Play();
         }
 
         public void Stop()
@@ -37,15 +36,15 @@ namespace DigitalRuby.PyroParticles
 
         public void Update()
         {
-            if (!AudioSource.isPlaying)
+            if (!audioSource.isPlaying)
             {
                 return;
             }
             float step = targetVolume * Time.deltaTime / (stopping ? -stopTime : startTime);
-            AudioSource.volume = Mathf.Clamp(AudioSource.volume + step, 0, targetVolume);
-            if (stopping && AudioSource.volume == 0)
+            audioSource.volume = Mathf.Clamp(audioSource.volume + step, 0, targetVolume);
+            if (stopping && audioSource.volume == 0)
             {
-                AudioSource.Stop();
+                audioSource.Stop();
             }
         }
     }

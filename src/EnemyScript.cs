@@ -71,7 +71,7 @@ public class EnemyScript : MonoBehaviour {
 			Eanim.SetTrigger ("EnemyPunch");
 			GetComponent<UnityEngine.AI.NavMeshAgent>().enabled=false;
 		}
-		GetComponent<UnityEngine.AI.NavMeshAgent>().enabled=true;
+		else if (EnemyHealth>0) GetComponent<UnityEngine.AI.NavMeshAgent>().enabled=true;
 	}
 	
 	

@@ -131,6 +131,7 @@ public class PlayTests : Scene
 		Engine.Frame();
 		Assert.True(thief.Eanim.GetBool("EnemyPunch"));
 		Assert.True(thief.transform.forward.z < -0.99f); // faces the player
+		Assert.False(agent.enabled);
 
 		Hit(thief, "Foot"); // not kicking: no harm
 		Assert.Equal(180f, thief.EnemyHealth);
@@ -146,6 +147,9 @@ public class PlayTests : Scene
 		Assert.True(thief.Eanim.GetBool("Death") && thief.surrender.activeSelf);
 		Assert.False(agent.enabled || thief.GetComponent<Roaming>().enabled);
 		Assert.False(thief.GetComponent<Collider>().enabled || thief.col.enabled);
+		thief.transform.position = new Vector3(0, 0, 5);
+		Engine.Frame();
+		Assert.False(agent.enabled);
 		var icon = thief.GetComponent<bl_MiniMapItem>().Icon;
 		Engine.Run(1.1f);
 		Assert.False(icon);

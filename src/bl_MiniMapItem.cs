@@ -10,8 +10,8 @@ public class bl_MiniMapItem : MonoBehaviour
     /// <summary>
     /// Takes the mark off the minimap, at once or after a second's fade.
     /// </summary>
-    public void DestroyItem(bool inmediate)
+    public void DestroyItem(bool immediate)
     {
-        Destroy(Icon, inmediate ? 0 : 1);
+        Destroy(Icon, immediate ? 0 : 1);
     }
 }

@@ -16,7 +16,7 @@ public class bl_WorldSpace : MonoBehaviour
         Vector3 RaySize = Content.sizeDelta;
         Vector3 Pos = Content.localPosition;
         Gizmos.color = GizmoColor;
-        Gizmos.DrawCube(new Vector3(Pos.x, Pos.y, Pos.z), new Vector3(RaySize.x, 2f, RaySize.y));
-        Gizmos.DrawWireCube(new Vector3(Pos.x, Pos.y, Pos.z), new Vector3(RaySize.x, 2f, RaySize.y));
+        Gizmos.DrawCube(Pos, new Vector3(RaySize.x, 2f, RaySize.y));
+        Gizmos.DrawWireCube(Pos, new Vector3(RaySize.x, 2f, RaySize.y));
     }
 }
